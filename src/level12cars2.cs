@@ -1,0 +1,57 @@
+using UnityEngine;
+
+/// <summary>
+/// Same sequence as level12cars1, but it also reveals insteadshow when the props swap.
+/// </summary>
+public class level12cars2 : MonoBehaviour {
+public GameObject car1trailer;
+public GameObject car2playercar;
+public GameObject parksign1;
+public GameObject secndpark;
+public bool istru;
+public GameObject insteadshow;
+
+
+
+
+public float timer;
+
+
+	// Use this for initialization
+	void Awake()
+	{
+		secndpark.SetActive (false);
+		// Hidden at wake so it appears only after the three-second delay.
+		insteadshow.SetActive (false);
+		parksign1.SetActive (true);
+		car1trailer.SetActive (false);
+		car2playercar.SetActive (true);
+		istru = false;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (istru) {
+			timer += Time.deltaTime;
+			// The timer keeps counting, so these calls repeat every frame after three seconds.
+			// Setting the same active state again changes nothing.
+			if (timer >= 3) {
+				car1trailer.SetActive (true);
+				car2playercar.SetActive (false);
+				secndpark.SetActive (true);
+				parksign1.SetActive (false);
+				Destroy (car2playercar);
+				insteadshow.SetActive(true);
+				
+				
+			}
+		}
+		
+	}
+	
+	void OnTriggerEnter(Collider other){
+		if (other.gameObject.tag == "Player") {
+			istru = true ;
+		}
+	}
+}

@@ -1,6 +1,10 @@
 using System;
 using System.Linq;
+using admob;
+using Heyzap;
+using StartApp;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 // The engine stand-in and the game keep static state, as Unity does: one test at a time.
@@ -14,10 +18,10 @@ static class Game {
 	public static void Play (params (string name, Action build)[] scenes)
 	{
 		Engine.Reset ();
-		admob.Admob.Reset ();
-		UnityEngine.Advertisements.Advertisement.Reset ();
-		Heyzap.HeyzapAds.Reset ();
-		StartApp.StartAppWrapper.Reset ();
+		Admob.Reset ();
+		Advertisement.Reset ();
+		HeyzapAds.Reset ();
+		StartAppWrapper.Reset ();
 		AppLovin.Reset ();
 		foreach (var scene in scenes) Engine.AddScene (scene.name, scene.build);
 		Engine.Play ();
@@ -49,4 +53,34 @@ static class Game {
 	}
 
 	public static bool Playing (GameObject sound) => sound.GetComponent<AudioSource> ().isPlaying;
+
+	public static int[] Active (GameObject[] objects)
+	{
+		return Enumerable.Range (0, objects.Length).Where (i => objects [i].activeSelf).ToArray ();
+	}
+
+	/// <summary>Starts the named networks and loads an ad in each, as the splash does.</summary>
+	public static void Ready (string networks)
+	{
+		if (networks.Contains ("AdMob")) {
+			Admob.Instance ().initAdmob ("banner", "interstitial");
+			Admob.Instance ().loadInterstitial ();
+		}
+		if (networks.Contains ("Unity")) Advertisement.Initialize ("game");
+		if (networks.Contains ("Heyzap")) {
+			HeyzapAds.Start ("publisher", HeyzapAds.FLAG_NO_OPTIONS);
+			HZInterstitialAd.Fetch ();
+		}
+		if (networks.Contains ("StartApp")) StartAppWrapper.init ();
+	}
+
+	/// <summary>The full-screen ads shown so far, one network name for each.</summary>
+	public static string Shown ()
+	{
+		return string.Join (" ", Admob.Instance ().calls.Where (c => c == "showInterstitial").Select (c => "AdMob")
+			.Concat (Advertisement.calls.Where (c => c == "Show").Select (c => "Unity"))
+			.Concat (HeyzapAds.calls.Where (c => c == "Show").Select (c => "Heyzap"))
+			.Concat (StartAppWrapper.calls.Where (c => c == "showAd").Select (c => "StartApp"))
+			.Concat (AppLovin.calls.Where (c => c == "ShowInterstitial").Select (c => "AppLovin")));
+	}
 }

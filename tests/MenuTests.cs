@@ -161,4 +161,65 @@ public class MenuTests {
 		trucks.buttonpressed ("previous");
 		Assert.Equal (0, truckControler.numer);
 	}
+
+	[Fact]
+	public void LevelSelectIgnoresAnyOtherStringAndStoresTrucksTwoAndThree ()
+	{
+		PlayLevelSelect ();
+		selection.buttonpressed ("21");
+		selection.buttonpressed ("");
+		Engine.Run (3f);
+		Assert.Equal (1, levelselection.counter);
+		Assert.Equal (0, selection.click.GetComponent<AudioSource> ().plays);
+		Assert.False (selection.loding.activeSelf);
+		Assert.Equal ("levelselct", Application.loadedLevelName);
+
+		selection.buttonpressed ("5");
+		Assert.Equal (new [] { 0, 1, 0 }, new [] { PlayerPrefs.GetInt ("truck1"), PlayerPrefs.GetInt ("truck2"), PlayerPrefs.GetInt ("truck3") });
+		selection.buttonpressed ("15");
+		Assert.Equal (15, levelselection.counter);
+		Assert.Equal (1, PlayerPrefs.GetInt ("truck3"));
+	}
+
+	[Fact]
+	public void LevelLocksOpenOnlyWhenTheirKeyHoldsTheLevelNumber ()
+	{
+		var keys = new [] { "one", "two", "three", "for", "fiv", "six", "svn", "et", "nine", "ten", "elvn", "twlve", "thrten", "forten", "fiftn", "sixten", "svntn", "etn", "nintn", "twnty" };
+		GameObject[] locks = null;
+		Game.Play (("levelselct", () => {
+			for (int i = 0; i < keys.Length; i++) PlayerPrefs.SetInt (keys [i], i + 1);
+			PlayerPrefs.SetInt ("two", 1);
+			PlayerPrefs.SetInt ("ten", 0);
+			locks = Game.Objects ("lock", 20);
+			new GameObject ("unlocking").AddComponent<unlocking> ().locks = locks;
+		}));
+		Engine.Frame ();
+		Assert.Equal (new [] { 1, 9 }, Game.Active (locks));
+	}
+
+	[Fact]
+	public void TruckScreenShowsTrucksTwoAndThreeByTheirKeys ()
+	{
+		PlayTruckScreen ();
+		trucks.buttonpressed ("next");
+		trucks.buttonpressed ("next");
+		Engine.Frame ();
+		Assert.True (unlock.unlock.activeSelf);
+		Assert.Equal (new [] { false, true, false }, new [] { prompts.text1.activeSelf, prompts.text2.activeSelf, prompts.text3.activeSelf });
+		PlayerPrefs.SetInt ("truck2", 1);
+		Engine.Frame ();
+		Assert.True (unlock.select.activeSelf);
+		Assert.False (prompts.text2.activeSelf);
+
+		trucks.buttonpressed ("next");
+		trucks.buttonpressed ("next");
+		Assert.Equal (3, truckControler.numer);
+		var at = cam.transform.position;
+		Engine.Frame ();
+		Assert.Equal (at, cam.transform.position);
+		Assert.True (unlock.unlock.activeSelf);
+		PlayerPrefs.SetInt ("truck3", 1);
+		Engine.Frame ();
+		Assert.True (unlock.select.activeSelf);
+	}
 }

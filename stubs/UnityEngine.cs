@@ -345,12 +345,12 @@ namespace UnityEngine {
 			Time.deltaTime = Time.timeScale / 60f;
 			now += Time.deltaTime;
 			Input.Advance ();
-			foreach (var b in Live ()) {
+			foreach (var b in Woken ()) {
 				if (b.started || !Live (b)) continue;
 				b.started = true;
 				Send (b, "Start");
 			}
-			foreach (var b in Live ()) if (b.started && Live (b)) Send (b, "Update");
+			foreach (var b in Woken ()) if (b.started && Live (b)) Send (b, "Update");
 			foreach (var due in invokes.Where (i => i.time <= now).OrderBy (i => i.time).ToList ()) {
 				invokes.Remove (due);
 				if (!due.target.gameObject.destroyed) Send (due.target, due.method);
@@ -358,7 +358,7 @@ namespace UnityEngine {
 			if (next != null) Load (next.Value, false);
 		}
 
-		static List<MonoBehaviour> Live () => objects.SelectMany (g => g.Behaviours ()).Where (b => b.awake).ToList ();
+		static List<MonoBehaviour> Woken () => objects.SelectMany (g => g.Behaviours ()).Where (b => b.awake).ToList ();
 
 		static bool Live (MonoBehaviour b) => b.gameObject.activeSelf && !b.gameObject.destroyed;
 

@@ -29,6 +29,7 @@ public float timer;
 		if (istru) {
 			timer += Time.deltaTime;
 			if (timer >= 3) {
+				istru = false;
 				car1trailer.SetActive (true);
 				car2playercar.SetActive (false);
 				secndpark.SetActive (true);

@@ -33,9 +33,9 @@ public float timer;
 	void Update () {
 		if (istru) {
 			timer += Time.deltaTime;
-			// The timer keeps counting, so these calls repeat every frame after three seconds.
-			// Setting the same active state again changes nothing.
+			// Runs once: istru clears, as car2playercar is destroyed below.
 			if (timer >= 3) {
+				istru = false;
 				car1trailer.SetActive (true);
 				car2playercar.SetActive (false);
 				secndpark.SetActive (true);

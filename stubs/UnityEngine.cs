@@ -60,9 +60,10 @@ namespace UnityEngine {
 
 		internal List<MonoBehaviour> Behaviours () => components.OfType<MonoBehaviour> ().ToList ();
 
-		/// <summary>Activating wakes the object's scripts (Awake the first time) and enables them.</summary>
+		/// <summary>Activating wakes the object's scripts (Awake the first time) and enables them; a destroyed object throws, as in Unity.</summary>
 		public void SetActive (bool value)
 		{
+			if (destroyed) throw new MissingReferenceException ("The object of type 'GameObject' has been destroyed but you are still trying to access it.");
 			if (value == activeSelf) return;
 			activeSelf = value;
 			if (value && !Engine.building) foreach (var b in Behaviours ()) Engine.Wake (b);
@@ -87,6 +88,12 @@ namespace UnityEngine {
 			copy.transform.rotation = rotation;
 			foreach (var c in components.Where (c => !(c is Transform))) copy.Attach (c.Copy ());
 			return copy;
+		}
+	}
+
+	public class MissingReferenceException : Exception {
+		public MissingReferenceException (string message) : base (message)
+		{
 		}
 	}
 

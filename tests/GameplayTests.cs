@@ -335,6 +335,7 @@ public class GameplayTests {
 			Assert.DoesNotContain (s.car2playercar, Engine.objects);
 		}
 		Assert.True (third.insteadshow.activeSelf);
+		Assert.Empty (Engine.errors);
 	}
 
 	truckAndTanker hook;

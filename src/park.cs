@@ -48,8 +48,8 @@ public static GameObject plyr;
 						Advertisement.Show();
 							} else if(Heyzap.HZInterstitialAd.IsAvailable())
 							{
-								Heyzap.HZInterstitialAd.fetch ();
-								Heyzap.HZInterstitialAd.show ();
+								Heyzap.HZInterstitialAd.Fetch();
+								Heyzap.HZInterstitialAd.Show();
 							}
 							else if (admob.Admob.Instance().isInterstitialReady())
 							{

@@ -180,8 +180,8 @@ public class timesss : MonoBehaviour {
 
 					if (Heyzap.HZInterstitialAd.IsAvailable())
 					{
-						Heyzap.HZInterstitialAd.fetch();
-						Heyzap.HZInterstitialAd.show();
+						Heyzap.HZInterstitialAd.Fetch();
+						Heyzap.HZInterstitialAd.Show();
 					}
 					else if (UnityEngine.Advertisements.Advertisement.IsReady())
 					{

@@ -47,8 +47,8 @@ public class waterfinish : MonoBehaviour
 					admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280, 250), admob.AdPosition.BOTTOM_LEFT, 0, "ca-app-pub-0000000000000000/0000000000", "Native3");
 					if (Heyzap.HZInterstitialAd.IsAvailable())
 					{
-						Heyzap.HZInterstitialAd.fetch();
-						Heyzap.HZInterstitialAd.show();
+						Heyzap.HZInterstitialAd.Fetch();
+						Heyzap.HZInterstitialAd.Show();
 					}
 					else if (UnityEngine.Advertisements.Advertisement.IsReady())
 					{

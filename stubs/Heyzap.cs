@@ -39,8 +39,6 @@ namespace Heyzap {
 			HeyzapAds.Record ("Fetch", HeyzapAds.started);
 		}
 
-		public static void fetch () => Fetch ();
-
 		public static bool IsAvailable () => available;
 
 		public static void Show ()
@@ -48,7 +46,5 @@ namespace Heyzap {
 			HeyzapAds.Record ("Show", available);
 			available = false;
 		}
-
-		public static void show () => Show ();
 	}
 }

@@ -18,10 +18,6 @@ public class timesss : MonoBehaviour {
 	public bool ads;
 	public static bool istru=true;
 
-	public timesss()
-	{
-	}
-
 	private void OnEnable ()
 	{
 		timesss.istru = true;

@@ -23,10 +23,6 @@ public class truckAndTanker : MonoBehaviour
 
 	public GameObject fordestroy;
 
-	public truckAndTanker ()
-	{
-	}
-
 	private void Start ()
 	{
 		if (levelselection.counter == 1)

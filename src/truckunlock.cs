@@ -6,10 +6,6 @@ public class truckunlock : MonoBehaviour
 
 	public GameObject unlock;
 
-	public truckunlock ()
-	{
-	}
-
 	private void Awake ()
 	{
 		this.select.SetActive(true);

@@ -7,7 +7,7 @@ public class wah : MonoBehaviour
 
 	private void Start ()
 	{
-		this.anim = base.GetComponent<Animator>();
+		this.anim = GetComponent<Animator>();
 	}
 
 	private void Update ()

@@ -19,10 +19,6 @@ public class waterfinish : MonoBehaviour
 
 	public bool ads;
 
-	public waterfinish ()
-	{
-	}
-
 	private void Start ()
 	{
 		waterfinish.istrue = false;

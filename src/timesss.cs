@@ -34,100 +34,99 @@ public class timesss : MonoBehaviour {
 		this.crashed.SetActive(false);
 		// Levels 4 and 8 get 300 seconds and levels 1 to 20 otherwise get 200. Any other counter
 		// keeps the Inspector value of mytime.
-		int counter = levelselection.counter;
-		if (counter != 1)
+		if (levelselection.counter != 1)
 		{
-			if (counter == 2)
+			if (levelselection.counter == 2)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 3)
+			if (levelselection.counter == 3)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 4)
+			if (levelselection.counter == 4)
 			{
 				this.mytime = 300f;
 				return;
 			}
-			if (counter == 5)
+			if (levelselection.counter == 5)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 6)
+			if (levelselection.counter == 6)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 7)
+			if (levelselection.counter == 7)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 8)
+			if (levelselection.counter == 8)
 			{
 				this.mytime = 300f;
 				return;
 			}
-			if (counter == 9)
+			if (levelselection.counter == 9)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 10)
+			if (levelselection.counter == 10)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 11)
+			if (levelselection.counter == 11)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 12)
+			if (levelselection.counter == 12)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 13)
+			if (levelselection.counter == 13)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 14)
+			if (levelselection.counter == 14)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 15)
+			if (levelselection.counter == 15)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 16)
+			if (levelselection.counter == 16)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 17)
+			if (levelselection.counter == 17)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 18)
+			if (levelselection.counter == 18)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter == 19)
+			if (levelselection.counter == 19)
 			{
 				this.mytime = 200f;
 				return;
 			}
-			if (counter != 20)
+			if (levelselection.counter != 20)
 			{
 				return;
 			}

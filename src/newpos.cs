@@ -10,7 +10,6 @@ public float smooth;
 	Vector3 targetpos1;
 	Vector3 targetpos2;
 	Vector3 targetpos3;
-	Vector3 targetpos4;
 	public float y;
 	public float z;
 	// Use this for initialization

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Advertisements;
 
 /// <summary>
 /// Chooses the layout of a level from the static levelselection.counter. Awake sets positions,
